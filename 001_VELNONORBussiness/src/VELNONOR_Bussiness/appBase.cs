@@ -1,0 +1,9 @@
+namespace VELNONOR.Bussiness
+{
+    class appBase
+    {
+        public appBase()
+        {
+        }
+    }
+}

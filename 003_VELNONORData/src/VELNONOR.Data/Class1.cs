@@ -1,0 +1,6 @@
+namespace VELNONOR.Data
+{
+    public class Class1
+    {
+    }
+}
