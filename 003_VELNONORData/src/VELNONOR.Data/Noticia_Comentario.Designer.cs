@@ -5,9 +5,9 @@ namespace VELNONOR.Data
 	#region Entities
 	
 	[global::System.Serializable()]
-	[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="VELNONORModel", Name="Noticia_Comentario")]
+	[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="VELNONORModel", Name="Noticia_Comentario")]
 	[global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-	public class Noticia_Comentario : global::System.Data.Objects.DataClasses.EntityObject
+	public class Noticia_Comentario : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
 	{
 		#region Factory Method
 	
@@ -28,7 +28,7 @@ namespace VELNONOR.Data
 		/// Value of ID.
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
 		public global::System.Decimal ID
 		{
 			get
@@ -40,14 +40,14 @@ namespace VELNONOR.Data
 				if (_ID != value)
 				{
 					ReportPropertyChanging("ID");
-					_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+					_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 					ReportPropertyChanged("ID");
 				}
 			}
 		}
 		private global::System.Decimal _ID;
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		public Nullable<global::System.Decimal> ID_Barrio
 		{
 			get
@@ -57,13 +57,13 @@ namespace VELNONOR.Data
 			set
 			{
 				ReportPropertyChanging("ID_Barrio");
-				_ID_Barrio = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_ID_Barrio = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("ID_Barrio");
 			}
 		}
 		private Nullable<global::System.Decimal> _ID_Barrio;
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		public Nullable<global::System.Decimal> ID_Usuario
 		{
 			get
@@ -73,13 +73,13 @@ namespace VELNONOR.Data
 			set
 			{
 				ReportPropertyChanging("ID_Usuario");
-				_ID_Usuario = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_ID_Usuario = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("ID_Usuario");
 			}
 		}
 		private Nullable<global::System.Decimal> _ID_Usuario;
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		public Nullable<global::System.Decimal> ID_Noticia
 		{
 			get
@@ -89,13 +89,13 @@ namespace VELNONOR.Data
 			set
 			{
 				ReportPropertyChanging("ID_Noticia");
-				_ID_Noticia = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_ID_Noticia = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("ID_Noticia");
 			}
 		}
 		private Nullable<global::System.Decimal> _ID_Noticia;
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		public global::System.String Detalle
 		{
 			get
@@ -105,13 +105,13 @@ namespace VELNONOR.Data
 			set
 			{
 				ReportPropertyChanging("Detalle");
-				_Detalle = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+				_Detalle = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
 				ReportPropertyChanged("Detalle");
 			}
 		}
 		private global::System.String _Detalle;
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		public Nullable<global::System.DateTime> Fecha
 		{
 			get
@@ -121,7 +121,7 @@ namespace VELNONOR.Data
 			set
 			{
 				ReportPropertyChanging("Fecha");
-				_Fecha = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+				_Fecha = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
 				ReportPropertyChanged("Fecha");
 			}
 		}
@@ -134,111 +134,111 @@ namespace VELNONOR.Data
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("VELNONORModel", "FK_Noticia_Comentario_Barrio", "Barrio")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("VELNONORModel", "FK_Noticia_Comentario_Barrio", "Barrio")]
 		public Barrio Barrio
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Barrio>("VELNONORModel.FK_Noticia_Comentario_Barrio", "Barrio").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Barrio>("VELNONORModel.FK_Noticia_Comentario_Barrio", "Barrio").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Barrio>("VELNONORModel.FK_Noticia_Comentario_Barrio", "Barrio").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Barrio>("VELNONORModel.FK_Noticia_Comentario_Barrio", "Barrio").Value = value;
 			}
 		}
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.ComponentModel.BrowsableAttribute(false)]
-		public global::System.Data.Objects.DataClasses.EntityReference<Barrio> BarrioReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Barrio> BarrioReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Barrio>("VELNONORModel.FK_Noticia_Comentario_Barrio", "Barrio");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Barrio>("VELNONORModel.FK_Noticia_Comentario_Barrio", "Barrio");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Barrio>("VELNONORModel.FK_Noticia_Comentario_Barrio", "Barrio", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Barrio>("VELNONORModel.FK_Noticia_Comentario_Barrio", "Barrio", value);
 				}
 			}
 		}
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("VELNONORModel", "FK_Noticia_Comentario_Noticia", "Noticia")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("VELNONORModel", "FK_Noticia_Comentario_Noticia", "Noticia")]
 		public Noticia Noticia
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Noticia>("VELNONORModel.FK_Noticia_Comentario_Noticia", "Noticia").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Noticia>("VELNONORModel.FK_Noticia_Comentario_Noticia", "Noticia").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Noticia>("VELNONORModel.FK_Noticia_Comentario_Noticia", "Noticia").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Noticia>("VELNONORModel.FK_Noticia_Comentario_Noticia", "Noticia").Value = value;
 			}
 		}
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.ComponentModel.BrowsableAttribute(false)]
-		public global::System.Data.Objects.DataClasses.EntityReference<Noticia> NoticiaReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Noticia> NoticiaReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Noticia>("VELNONORModel.FK_Noticia_Comentario_Noticia", "Noticia");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Noticia>("VELNONORModel.FK_Noticia_Comentario_Noticia", "Noticia");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Noticia>("VELNONORModel.FK_Noticia_Comentario_Noticia", "Noticia", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Noticia>("VELNONORModel.FK_Noticia_Comentario_Noticia", "Noticia", value);
 				}
 			}
 		}
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("VELNONORModel", "FK_Noticia_Comentario_Usuario", "Usuario")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("VELNONORModel", "FK_Noticia_Comentario_Usuario", "Usuario")]
 		public Usuario Usuario
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Usuario>("VELNONORModel.FK_Noticia_Comentario_Usuario", "Usuario").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Usuario>("VELNONORModel.FK_Noticia_Comentario_Usuario", "Usuario").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Usuario>("VELNONORModel.FK_Noticia_Comentario_Usuario", "Usuario").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Usuario>("VELNONORModel.FK_Noticia_Comentario_Usuario", "Usuario").Value = value;
 			}
 		}
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.ComponentModel.BrowsableAttribute(false)]
-		public global::System.Data.Objects.DataClasses.EntityReference<Usuario> UsuarioReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Usuario> UsuarioReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Usuario>("VELNONORModel.FK_Noticia_Comentario_Usuario", "Usuario");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Usuario>("VELNONORModel.FK_Noticia_Comentario_Usuario", "Usuario");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Usuario>("VELNONORModel.FK_Noticia_Comentario_Usuario", "Usuario", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Usuario>("VELNONORModel.FK_Noticia_Comentario_Usuario", "Usuario", value);
 				}
 			}
 		}
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("VELNONORModel", "FK_Noticia_Comentario_Voto_Noticia_Comentario", "Noticia_Comentario_Voto")]
-		public global::System.Data.Objects.DataClasses.EntityCollection<Noticia_Comentario_Voto> Noticia_Comentario_Voto
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("VELNONORModel", "FK_Noticia_Comentario_Voto_Noticia_Comentario", "Noticia_Comentario_Voto")]
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Noticia_Comentario_Voto> Noticia_Comentario_Voto
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Noticia_Comentario_Voto>("VELNONORModel.FK_Noticia_Comentario_Voto_Noticia_Comentario", "Noticia_Comentario_Voto");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Noticia_Comentario_Voto>("VELNONORModel.FK_Noticia_Comentario_Voto_Noticia_Comentario", "Noticia_Comentario_Voto");
 			}
 			set
 			{
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Noticia_Comentario_Voto>("VELNONORModel.FK_Noticia_Comentario_Voto_Noticia_Comentario", "Noticia_Comentario_Voto", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Noticia_Comentario_Voto>("VELNONORModel.FK_Noticia_Comentario_Voto_Noticia_Comentario", "Noticia_Comentario_Voto", value);
 				}
 			}
 		}

@@ -20,7 +20,7 @@ namespace VELNONOR.Presentacion.Controllers
                 rc.HttpContext.Response.Redirect("/Login");
             }
             else { 
-                sesion.idUsuario = Convert.ToInt64(Seguridad.DecryptString(rc.HttpContext.Request.Cookies["idUsuario"].Value));
+                sesion.idUsuario = Convert.ToInt32(Seguridad.DecryptString(rc.HttpContext.Request.Cookies["idUsuario"].Value));
                 sesion.idBarrio = Convert.ToInt64(Seguridad.DecryptString(rc.HttpContext.Request.Cookies["idBarrio"].Value));
                 sesion.nombreBarrio = Seguridad.DecryptString(rc.HttpContext.Request.Cookies["nombreBarrio"].Value);
                 sesion.nombreUsuario = Seguridad.DecryptString(rc.HttpContext.Request.Cookies["nombreUsuario"].Value);

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="VELNONOR.Presentacion.MvcApplication" Language="C#" %>

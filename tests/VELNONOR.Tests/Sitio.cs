@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Http;
+using System.Text.Json;
+using System.Threading.Tasks;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace VELNONOR.Tests
+{
+    // A browser on the started site: cookies kept, redirects followed.
+    public class Sitio
+    {
+        public const string Admin = "admin@portalvecino.example";
+        public const string AdminPassword = "Vecino.2026";
+        public static readonly string Url = Environment.GetEnvironmentVariable("VELNONOR_URL") ?? "http://127.0.0.1:8080";
+
+        public readonly CookieContainer Cookies = new CookieContainer();
+        public readonly HttpClient Http;
+
+        public Sitio()
+        {
+            Http = new HttpClient(new HttpClientHandler { CookieContainer = Cookies }) { BaseAddress = new Uri(Url) };
+        }
+
+        public static async Task<Sitio> ComoAdmin()
+        {
+            var sitio = new Sitio();
+            await sitio.Login(Admin, AdminPassword);
+            return sitio;
+        }
+
+        public Task<HttpResponseMessage> Login(string correo, string password) =>
+            Post("/Login", new() { ["Correo"] = correo, ["Password"] = password });
+
+        public Task<HttpResponseMessage> Post(string ruta, Dictionary<string, string> campos) =>
+            Http.PostAsync(ruta, new FormUrlEncodedContent(campos));
+
+        public async Task<string> Texto(string ruta) => await Http.GetStringAsync(ruta);
+
+        public async Task<string> TextoPost(string ruta, Dictionary<string, string> campos)
+        {
+            var respuesta = await Post(ruta, campos);
+            return await respuesta.Content.ReadAsStringAsync();
+        }
+
+        public async Task<JsonElement> Json(string ruta, Dictionary<string, string> campos = null) =>
+            JsonDocument.Parse(await TextoPost(ruta, campos ?? new())).RootElement;
+
+        public bool TieneCookie(string nombre) => Cookies.GetCookies(new Uri(Url))[nombre] != null;
+
+        public static string Unico(string prefijo) => prefijo + Guid.NewGuid().ToString("N").Substring(0, 8);
+    }
+}
