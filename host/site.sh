@@ -11,6 +11,7 @@ RUN=${VELNONOR_RUN:-/tmp/velnonor}
 PORT=${VELNONOR_PORT:-8080}
 FCGI_PORT=${VELNONOR_FCGI_PORT:-9000}
 SQL=$ROOT/003_VELNONORData/sql
+DB=$(grep -o "Database=[A-Za-z0-9_]*" "$SITE/Web.config" | cut -d= -f2)
 
 build() {
     dotnet build "$ROOT/VELNONOR.slnx" -nologo -v q
@@ -20,12 +21,12 @@ database() {
     pg_ctlcluster 15 main start 2>/dev/null || true
     local psql="runuser -u postgres -- psql -q -v ON_ERROR_STOP=1"
     if [ "${1:-}" = fresh ]; then
-        $psql -c "DROP DATABASE IF EXISTS velnonor" >/dev/null
+        $psql -c "DROP DATABASE IF EXISTS $DB" >/dev/null
     fi
     $psql -tc "SELECT 1 FROM pg_roles WHERE rolname='velnonor'" | grep -q 1 || $psql -c "CREATE ROLE velnonor LOGIN PASSWORD 'velnonor'"
-    if ! $psql -tc "SELECT 1 FROM pg_database WHERE datname='velnonor'" | grep -q 1; then
-        $psql -c "CREATE DATABASE velnonor OWNER velnonor"
-        PGPASSWORD=velnonor psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U velnonor -d velnonor -f "$SQL/schema.sql" -f "$SQL/seed.sql" >/dev/null
+    if ! $psql -tc "SELECT 1 FROM pg_database WHERE datname='$DB'" | grep -q 1; then
+        $psql -c "CREATE DATABASE $DB OWNER velnonor"
+        PGPASSWORD=velnonor psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U velnonor -d "$DB" -f "$SQL/schema.sql" -f "$SQL/seed.sql" >/dev/null
     fi
 }
 
@@ -57,8 +58,9 @@ case "${1:-}" in
         echo "portalvecino: http://127.0.0.1:$PORT/  (administrador: admin@portalvecino.example / Vecino.2026)";;
     stop) stop;;
     test)
-        build; database fresh; start
+        build; database fresh
         trap stop EXIT
+        start
         VELNONOR_URL="http://127.0.0.1:$PORT" dotnet test "$ROOT/tests/VELNONOR.Tests/VELNONOR.Tests.csproj" -nologo;;
     *) echo "usage: $0 start|stop|test" >&2; exit 2;;
 esac

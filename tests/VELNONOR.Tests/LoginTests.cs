@@ -25,7 +25,7 @@ namespace VELNONOR.Tests
         {
             var sitio = new Sitio();
             var respuesta = await sitio.Login(Sitio.Admin, Sitio.AdminPassword);
-            string html = await respuesta.Content.ReadAsStringAsync();
+            string html = await Sitio.Leer(respuesta);
             Assert.Equal("/", respuesta.RequestMessage.RequestUri.AbsolutePath);
             Assert.True(sitio.TieneCookie("idUsuario"));
             Assert.Contains("Últimas noticias de seguridad", html);
@@ -37,7 +37,7 @@ namespace VELNONOR.Tests
         {
             var sitio = new Sitio();
             var respuesta = await sitio.Login(Sitio.Admin, "otra-clave");
-            Assert.Contains("Acceso denegado: usuario o contraseña incorrectos, reingrese la información.", await respuesta.Content.ReadAsStringAsync());
+            Assert.Contains("Acceso denegado: usuario o contraseña incorrectos, reingrese la información.", await Sitio.Leer(respuesta));
             Assert.False(sitio.TieneCookie("idUsuario"));
         }
 

@@ -38,16 +38,16 @@ namespace VELNONOR.Tests
         public Task<HttpResponseMessage> Post(string ruta, Dictionary<string, string> campos) =>
             Http.PostAsync(ruta, new FormUrlEncodedContent(campos));
 
-        public async Task<string> Texto(string ruta) => await Http.GetStringAsync(ruta);
+        // The page's text with its HTML entities decoded (Razor encodes accents and quotes).
+        public static async Task<string> Leer(HttpResponseMessage respuesta) =>
+            WebUtility.HtmlDecode(await respuesta.Content.ReadAsStringAsync());
 
-        public async Task<string> TextoPost(string ruta, Dictionary<string, string> campos)
-        {
-            var respuesta = await Post(ruta, campos);
-            return await respuesta.Content.ReadAsStringAsync();
-        }
+        public async Task<string> Texto(string ruta) => await Leer(await Http.GetAsync(ruta));
+
+        public async Task<string> TextoPost(string ruta, Dictionary<string, string> campos) => await Leer(await Post(ruta, campos));
 
         public async Task<JsonElement> Json(string ruta, Dictionary<string, string> campos = null) =>
-            JsonDocument.Parse(await TextoPost(ruta, campos ?? new())).RootElement;
+            JsonDocument.Parse(await (await Post(ruta, campos ?? new())).Content.ReadAsStringAsync()).RootElement;
 
         public bool TieneCookie(string nombre) => Cookies.GetCookies(new Uri(Url))[nombre] != null;
 
