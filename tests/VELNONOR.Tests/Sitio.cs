@@ -38,6 +38,15 @@ namespace VELNONOR.Tests
         public Task<HttpResponseMessage> Post(string ruta, Dictionary<string, string> campos) =>
             Http.PostAsync(ruta, new FormUrlEncodedContent(campos));
 
+        // A multipart form, as a browser posts a form with file fields: archivos maps a field to (file name, bytes).
+        public Task<HttpResponseMessage> PostArchivos(string ruta, Dictionary<string, string> campos, Dictionary<string, (string, byte[])> archivos)
+        {
+            var form = new MultipartFormDataContent();
+            foreach (var campo in campos) form.Add(new StringContent(campo.Value), campo.Key);
+            foreach (var archivo in archivos) form.Add(new ByteArrayContent(archivo.Value.Item2), archivo.Key, archivo.Value.Item1);
+            return Http.PostAsync(ruta, form);
+        }
+
         // The page's text with its HTML entities decoded (Razor encodes accents and quotes).
         public static async Task<string> Leer(HttpResponseMessage respuesta) =>
             WebUtility.HtmlDecode(await respuesta.Content.ReadAsStringAsync());
