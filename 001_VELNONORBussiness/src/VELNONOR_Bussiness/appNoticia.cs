@@ -111,7 +111,7 @@ namespace VELNONOR.Bussiness
                 noticiaEdit.Titulo = noticia.Titulo;
                 noticiaEdit.Cuerpo = noticia.Cuerpo;
 
-                foreach (Noticia_Archivo noticiaArchivo in noticia.Noticia_Archivo)
+                foreach (Noticia_Archivo noticiaArchivo in noticia.Noticia_Archivo.ToList())
                 {
                     noticiaEdit.Noticia_Archivo.Add(noticiaArchivo);
                 }
