@@ -156,7 +156,7 @@ namespace VELNONOR.Presentacion.Controllers
            
                     if (objApp.Add(usuario))
                     {
-                        if (usuario.ID != 0)
+                        if (Request.Form.GetValues("existeUsuario").GetValue(0).ToString() == "S")
                         {
                             ViewBag.mensaje = "Se ha modificado el usuario correctamente.";
                         } else
