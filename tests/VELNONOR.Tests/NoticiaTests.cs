@@ -28,9 +28,7 @@ namespace VELNONOR.Tests
         static async Task<string> NuevoUsuario(Sitio admin, string notifica = null)
         {
             string correo = Sitio.Unico("vecino") + "@noticia.example";
-            var campos = new Dictionary<string, string> { ["ID"] = "0", ["ID_Barrio"] = "1", ["existeUsuario"] = "N", ["Rut"] = Sitio.Unico("r"), ["Nombre"] = "Vecino " + correo, ["Direccion"] = "Calle", ["Numero"] = "1", ["Telefono"] = "2", ["Celular"] = "3", ["Correo"] = correo, ["Password"] = "Clave.1" };
-            if (notifica != null) campos[notifica] = "on";
-            await admin.Post("/Usuario/Create", campos);
+            await admin.CreaUsuario(correo, "Clave.1", notifica);
             return correo;
         }
 

@@ -72,9 +72,7 @@ namespace VELNONOR.Tests
             string seccion = Sitio.Unico("Sección ");
             var (idS, _) = await CreaCategoria(admin, seccion, Sitio.Unico("Categoría "));
             string correo = Sitio.Unico("vecino") + "@portalvecino.example";
-            await admin.Post("/Usuario/Create", new() { ["ID"] = "0", ["ID_Barrio"] = "1", ["existeUsuario"] = "N", ["Rut"] = "12345678-5",
-                ["Nombre"] = "Vecino Común", ["Direccion"] = "Los Aromos", ["Numero"] = "12", ["Telefono"] = "221234567", ["Celular"] = "987654321",
-                ["Correo"] = correo, ["Password"] = "Clave.2026" });
+            await admin.CreaUsuario(correo, "Clave.2026");
             var vecino = new Sitio();
             await vecino.Login(correo, "Clave.2026");
             Assert.True(vecino.TieneCookie("idUsuario"));

@@ -32,6 +32,16 @@ namespace VELNONOR.Tests
             return sitio;
         }
 
+        // As the admin, fills /Usuario/Create/0 for a new user (notifica: a checkbox to tick); returns the page and the new user's id ("" if refused).
+        public async Task<(string html, string id)> CreaUsuario(string correo, string password, string notifica = null)
+        {
+            var campos = new Dictionary<string, string> { ["existeUsuario"] = "N", ["ID"] = "0", ["ID_Barrio"] = "1", ["Rut"] = "1-9",
+                ["Nombre"] = "Vecino " + correo, ["Direccion"] = "Calle", ["Numero"] = "1", ["Telefono"] = "22", ["Celular"] = "99", ["Correo"] = correo, ["Password"] = password };
+            if (notifica != null) campos[notifica] = "on";
+            string html = await TextoPost("/Usuario/Create", campos);
+            return (html, System.Text.RegularExpressions.Regex.Match(html, "name=\"ID\" value=\"(\\d+)\"").Groups[1].Value);
+        }
+
         public Task<HttpResponseMessage> Login(string correo, string password) =>
             Post("/Login", new() { ["Correo"] = correo, ["Password"] = password });
 

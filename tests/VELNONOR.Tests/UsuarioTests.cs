@@ -10,16 +10,6 @@ namespace VELNONOR.Tests
 {
     public class UsuarioTests
     {
-        // The admin fills /Usuario/Create/0 for a new user; returns the page and the new user's id (0 if refused).
-        static async Task<(string html, string id)> Crear(Sitio admin, string correo, string password, bool notificaSeg = false)
-        {
-            var campos = new Dictionary<string, string> { ["existeUsuario"] = "N", ["ID"] = "0", ["ID_Barrio"] = "1", ["Rut"] = "1-9",
-                ["Nombre"] = "Vecino " + correo, ["Direccion"] = "Calle", ["Numero"] = "1", ["Telefono"] = "22", ["Celular"] = "99", ["Correo"] = correo, ["Password"] = password };
-            if (notificaSeg) campos["chkNotificaSeg"] = "on";
-            string html = await admin.TextoPost("/Usuario/Create", campos);
-            return (html, Regex.Match(html, "name=\"ID\" value=\"(\\d+)\"").Groups[1].Value);
-        }
-
         // The text and hidden fields of a page's form, as a browser would post them.
         static Dictionary<string, string> Campos(string html) =>
             Regex.Matches(html, "<input type=\"(?:hidden|text)\"[^>]*name=\"(\\w+)\" value=\"([^\"]*)\"")
@@ -45,11 +35,11 @@ namespace VELNONOR.Tests
         {
             var admin = await Sitio.ComoAdmin();
             string correo = Sitio.Unico("nuevo") + "@x.example";
-            var (html, id) = await Crear(admin, correo, "Clave.1");
+            var (html, id) = await admin.CreaUsuario(correo, "Clave.1");
             Assert.Contains("Se ha creado el usuario correctamente.", html);
             Assert.Contains("/Usuario/CreatePassword/" + id, html);
             Assert.True(await Ingresa(correo, "Clave.1"));
-            Assert.Contains("El correo ingresado ya existe registrado. Intente con otro correo.", (await Crear(admin, correo.ToUpper(), "Otra")).html);
+            Assert.Contains("El correo ingresado ya existe registrado. Intente con otro correo.", (await admin.CreaUsuario(correo.ToUpper(), "Otra")).html);
         }
 
         [Fact]
@@ -63,7 +53,7 @@ namespace VELNONOR.Tests
                 string html = await Sitio.Leer(await admin.PostArchivos("/Usuario/Importar", new(), new() { ["Archivo"] = ("u.csv", Encoding.UTF8.GetBytes(csv)) }));
                 Assert.Contains(": No se pueden ingresar más usuarios, el máximo de usuarios permitidos para el barrio superada.", html);
                 Assert.Contains("No se pueden ingresar más usuarios. Se ha superado el máximo de usuarios permitido para el barrio. Máximo permitido: 50 , usuarios actuales: 51",
-                    (await Crear(admin, Sitio.Unico("tarde") + "@x.example", "Cl")).html);
+                    (await admin.CreaUsuario(Sitio.Unico("tarde") + "@x.example", "Cl")).html);
                 string pagina2 = await admin.Texto("/Usuario?page=2");
                 Assert.Contains("href=\"/Usuario?page=1\">Anterior<", pagina2);
                 Assert.Contains("href=\"/Usuario?page=3\">Siguiente<", pagina2);
@@ -80,7 +70,7 @@ namespace VELNONOR.Tests
         {
             var admin = await Sitio.ComoAdmin();
             string correo = Sitio.Unico("edita") + "@x.example";
-            var (_, id) = await Crear(admin, correo, "Clave.1", notificaSeg: true);
+            var (_, id) = await admin.CreaUsuario(correo, "Clave.1", "chkNotificaSeg");
             var campos = Campos(await admin.Texto("/Usuario/Create/" + id));
             Assert.Equal("S", campos["existeUsuario"]);
             campos["Nombre"] = "Cambiado por admin";
@@ -112,7 +102,7 @@ namespace VELNONOR.Tests
         {
             var admin = await Sitio.ComoAdmin();
             string correo = Sitio.Unico("clave") + "@x.example";
-            var (_, id) = await Crear(admin, correo, "Vieja.1");
+            var (_, id) = await admin.CreaUsuario(correo, "Vieja.1");
             var json = await admin.Json("/Usuario/CreatePassword/" + id, new() { ["password"] = "Nueva.2" });
             Assert.Equal("Password actualizado con éxito.", json.GetProperty("mensaje").GetString());
             Assert.True(await Ingresa(correo, "Nueva.2"));
@@ -144,12 +134,12 @@ namespace VELNONOR.Tests
         public async Task EstadisticasYEliminaBorraODesactiva()
         {
             var admin = await Sitio.ComoAdmin();
-            var (_, sinActividad) = await Crear(admin, Sitio.Unico("borra") + "@x.example", "Cl");
+            var (_, sinActividad) = await admin.CreaUsuario(Sitio.Unico("borra") + "@x.example", "Cl");
             Assert.Equal("Usuario eliminado con éxito.", (await admin.Json("/Usuario/Elimina/" + sinActividad)).GetProperty("mensaje").GetString());
             Assert.Equal("No existe registrado el usuario.", (await admin.Json("/Usuario/Elimina/" + sinActividad)).GetProperty("mensaje").GetString());
 
             string correo = Sitio.Unico("activo") + "@x.example", titulo = Sitio.Unico("Noticia");
-            var (_, id) = await Crear(admin, correo, "Cl.1");
+            var (_, id) = await admin.CreaUsuario(correo, "Cl.1");
             var vecino = new Sitio();
             await vecino.Login(correo, "Cl.1");
             await vecino.PostArchivos("/Noticia/Create", new() { ["ID"] = "0", ["Titulo"] = titulo, ["Cuerpo"] = "Texto", ["Seguridad"] = "N" }, new());
