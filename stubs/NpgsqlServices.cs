@@ -36,12 +36,11 @@ namespace Stubs
         const string Len = "<MaxLength Minimum=\"1\" Maximum=\"1073741823\" DefaultValue=\"1073741823\" Constant=\"false\"/><FixedLength DefaultValue=\"false\" Constant=\"false\"/>";
 
         static readonly string Xml = "<ProviderManifest Namespace=\"Npgsql\" xmlns=\"http://schemas.microsoft.com/ado/2006/04/edm/providermanifest\"><Types>"
-            + T("bool", "Boolean") + T("int2", "Int16") + T("int4", "Int32") + T("int8", "Int64")
+            + T("bool", "Boolean") + T("int4", "Int32") + T("int8", "Int64")
             + T("numeric", "Decimal", "<Precision Minimum=\"1\" Maximum=\"1000\" DefaultValue=\"18\" Constant=\"false\"/><Scale Minimum=\"0\" Maximum=\"1000\" DefaultValue=\"0\" Constant=\"false\"/>")
-            + T("float4", "Single") + T("float8", "Double")
             + T("text", "String", Len + "<Unicode DefaultValue=\"true\" Constant=\"true\"/>")
             + T("timestamp", "DateTime", "<Precision Minimum=\"0\" Maximum=\"6\" DefaultValue=\"6\" Constant=\"false\"/>")
-            + T("bytea", "Binary", Len) + T("uuid", "Guid")
+            + T("bytea", "Binary", Len)
             + "</Types></ProviderManifest>";
 
         public NpgsqlManifest() : base(XmlReader.Create(new StringReader(Xml))) { }
@@ -53,15 +52,11 @@ namespace Stubs
             switch (k)
             {
                 case PrimitiveTypeKind.Boolean: return "bool";
-                case PrimitiveTypeKind.Byte: case PrimitiveTypeKind.SByte: case PrimitiveTypeKind.Int16: return "int2";
                 case PrimitiveTypeKind.Int32: return "int4";
                 case PrimitiveTypeKind.Int64: return "int8";
                 case PrimitiveTypeKind.Decimal: return "numeric";
-                case PrimitiveTypeKind.Single: return "float4";
-                case PrimitiveTypeKind.Double: return "float8";
                 case PrimitiveTypeKind.DateTime: return "timestamp";
                 case PrimitiveTypeKind.Binary: return "bytea";
-                case PrimitiveTypeKind.Guid: return "uuid";
                 default: return "text";
             }
         }

@@ -66,15 +66,11 @@ namespace Stubs
             switch (Kind(t))
             {
                 case PrimitiveTypeKind.Boolean: return NpgsqlDbType.Boolean;
-                case PrimitiveTypeKind.Byte: case PrimitiveTypeKind.SByte: case PrimitiveTypeKind.Int16: return NpgsqlDbType.Smallint;
                 case PrimitiveTypeKind.Int32: return NpgsqlDbType.Integer;
                 case PrimitiveTypeKind.Int64: return NpgsqlDbType.Bigint;
                 case PrimitiveTypeKind.Decimal: return NpgsqlDbType.Numeric;
-                case PrimitiveTypeKind.Single: return NpgsqlDbType.Real;
-                case PrimitiveTypeKind.Double: return NpgsqlDbType.Double;
                 case PrimitiveTypeKind.DateTime: return NpgsqlDbType.Timestamp;
                 case PrimitiveTypeKind.Binary: return NpgsqlDbType.Bytea;
-                case PrimitiveTypeKind.Guid: return NpgsqlDbType.Uuid;
                 default: return NpgsqlDbType.Text;
             }
         }
@@ -123,14 +119,12 @@ namespace Stubs
                         DbExpression o = input;
                         while (o is DbLimitExpression) o = ((DbLimitExpression)o).Argument;
                         var sort = o as DbSortExpression;
-                        var skip = o as DbSkipExpression;
-                        if (sort != null || skip != null)
+                        if (sort != null)
                         {
                             // Repeat the ordering outside so that it survives the projection.
-                            var b = sort != null ? sort.Input : skip.Input;
-                            alias[b.VariableName] = p.Input.VariableName;
-                            order = Order(sort != null ? sort.SortOrder : skip.SortOrder);
-                            alias.Remove(b.VariableName);
+                            alias[sort.Input.VariableName] = p.Input.VariableName;
+                            order = Order(sort.SortOrder);
+                            alias.Remove(sort.Input.VariableName);
                             if (input == sort) input = sort.Input.Expression;
                         }
                         return "SELECT " + Select(p.Projection) + " FROM (" + R(input) + ") AS " + Q(p.Input.VariableName) + order;
@@ -138,56 +132,15 @@ namespace Stubs
                 case DbExpressionKind.Sort:
                     var s = (DbSortExpression)e;
                     return "SELECT * FROM " + From(s.Input) + Order(s.SortOrder);
-                case DbExpressionKind.Skip:
-                    var k = (DbSkipExpression)e;
-                    return "SELECT * FROM " + From(k.Input) + Order(k.SortOrder) + " OFFSET " + E(k.Count);
                 case DbExpressionKind.Limit:
                     var l = (DbLimitExpression)e;
                     return (l.Argument is DbLimitExpression ? "SELECT * FROM (" + R(l.Argument) + ") AS " + Q(Fresh()) : R(l.Argument)) + " LIMIT " + E(l.Limit);
-                case DbExpressionKind.Distinct:
-                    return "SELECT DISTINCT * FROM (" + R(((DbDistinctExpression)e).Argument) + ") AS " + Q(Fresh());
-                case DbExpressionKind.GroupBy:
-                    {
-                        var g = (DbGroupByExpression)e;
-                        var props = ((RowType)Elem(e).EdmType).Properties;
-                        var cols = new List<KeyValuePair<string, string>>();
-                        var keys = new List<string>();
-                        int i = 0;
-                        alias[g.Input.GroupVariableName] = g.Input.VariableName;
-                        foreach (var key in g.Keys)
-                        {
-                            var kc = Cols(key, new[] { props[i++].Name });
-                            cols.AddRange(kc);
-                            if (!(key is DbConstantExpression)) keys.AddRange(kc.Select(c => c.Key));
-                        }
-                        foreach (var a in g.Aggregates)
-                            cols.Add(new KeyValuePair<string, string>(Aggregate((DbFunctionAggregate)a), Col(new[] { props[i++].Name })));
-                        alias.Remove(g.Input.GroupVariableName);
-                        return "SELECT " + List(cols) + " FROM (" + R(g.Input.Expression) + ") AS " + Q(g.Input.VariableName)
-                            + (keys.Count > 0 ? " GROUP BY " + string.Join(", ", keys) : "");
-                    }
-                case DbExpressionKind.CrossJoin:
-                    var cj = (DbCrossJoinExpression)e;
-                    return "SELECT " + JoinCols(cj.Inputs) + " FROM " + string.Join(" CROSS JOIN ", cj.Inputs.Select(From));
                 case DbExpressionKind.InnerJoin:
                 case DbExpressionKind.LeftOuterJoin:
-                case DbExpressionKind.FullOuterJoin:
                     var j = (DbJoinExpression)e;
                     return "SELECT " + JoinCols(new[] { j.Left, j.Right }) + " FROM " + From(j.Left)
-                        + (e.ExpressionKind == DbExpressionKind.InnerJoin ? " INNER" : e.ExpressionKind == DbExpressionKind.LeftOuterJoin ? " LEFT" : " FULL")
+                        + (e.ExpressionKind == DbExpressionKind.InnerJoin ? " INNER" : " LEFT")
                         + " JOIN " + From(j.Right) + " ON " + E(j.JoinCondition);
-                case DbExpressionKind.CrossApply:
-                case DbExpressionKind.OuterApply:
-                    var ap = (DbApplyExpression)e;
-                    return "SELECT " + JoinCols(new[] { ap.Input, ap.Apply }) + " FROM " + From(ap.Input)
-                        + (e.ExpressionKind == DbExpressionKind.CrossApply ? " CROSS JOIN LATERAL " + From(ap.Apply) : " LEFT JOIN LATERAL " + From(ap.Apply) + " ON TRUE");
-                case DbExpressionKind.UnionAll:
-                case DbExpressionKind.Intersect:
-                case DbExpressionKind.Except:
-                    var be = (DbBinaryExpression)e;
-                    return "(" + R(be.Left) + ") " + (e.ExpressionKind == DbExpressionKind.UnionAll ? "UNION ALL" : e.ExpressionKind.ToString().ToUpperInvariant()) + " (" + R(be.Right) + ")";
-                case DbExpressionKind.NewInstance:
-                    return string.Join(" UNION ALL ", ((DbNewInstanceExpression)e).Arguments.Select(a => "SELECT " + Select(a)));
             }
             throw new NotSupportedException("Npgsql stand-in provider: " + e.ExpressionKind);
         }
@@ -241,12 +194,6 @@ namespace Stubs
                 string a;
                 return Q(alias.TryGetValue(v.VariableName, out a) ? a : v.VariableName) + "." + Q(Col(path));
             }
-            var el = e as DbElementExpression;
-            if (el != null)
-            {
-                var t = Fresh();
-                return "(SELECT " + Q(t) + "." + Q(Col(path)) + " FROM (" + R(el.Argument) + ") AS " + Q(t) + " LIMIT 1)";
-            }
             throw new NotSupportedException("Npgsql stand-in provider: property of " + e.ExpressionKind);
         }
 
@@ -265,13 +212,8 @@ namespace Stubs
             if (s != null) return "E'" + s.Replace("\\", "\\\\").Replace("'", "''") + "'";
             if (v is bool) return (bool)v ? "TRUE" : "FALSE";
             if (v is DateTime) return "TIMESTAMP '" + ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss.ffffff", Inv) + "'";
-            var b = v as byte[];
-            if (b != null) return "E'\\\\x" + BitConverter.ToString(b).Replace("-", "") + "'::bytea";
-            if (v is Guid) return "'" + v + "'::uuid";
             if (v is int) return ((int)v).ToString(Inv);
-            var f = v is double || v is float;
-            var x = f ? ((IFormattable)v).ToString("R", Inv) : Convert.ToString(v, Inv);
-            return "CAST(" + (f ? "'" + x + "'" : x) + " AS " + StoreType(t) + ")";
+            return "CAST(" + Convert.ToString(v, Inv) + " AS " + StoreType(t) + ")";
         }
 
         static readonly string[] Ops = { "=", "<>", "<", ">", "<=", ">=" };
@@ -307,85 +249,21 @@ namespace Stubs
                     return "(NOT " + E(((DbNotExpression)e).Argument) + ")";
                 case DbExpressionKind.IsNull:
                     return "(" + E(((DbIsNullExpression)e).Argument) + " IS NULL)";
-                case DbExpressionKind.IsEmpty:
-                    return "(NOT EXISTS (" + R(((DbIsEmptyExpression)e).Argument) + "))";
-                case DbExpressionKind.Element:
-                    return "(" + R(((DbElementExpression)e).Argument) + ")";
-                case DbExpressionKind.UnaryMinus:
-                    return "(-" + E(((DbArithmeticExpression)e).Arguments[0]) + ")";
-                case DbExpressionKind.Plus:
-                case DbExpressionKind.Minus:
-                case DbExpressionKind.Multiply:
-                case DbExpressionKind.Divide:
-                case DbExpressionKind.Modulo:
-                    var ar = ((DbArithmeticExpression)e).Arguments;
-                    var aop = e.ExpressionKind == DbExpressionKind.Plus ? "+" : e.ExpressionKind == DbExpressionKind.Minus ? "-" : e.ExpressionKind == DbExpressionKind.Multiply ? "*" : e.ExpressionKind == DbExpressionKind.Divide ? "/" : "%";
-                    return "(" + E(ar[0]) + " " + aop + " " + E(ar[1]) + ")";
                 case DbExpressionKind.Case:
                     var cs = (DbCaseExpression)e;
                     var sb = new StringBuilder("CASE");
                     for (int i = 0; i < cs.When.Count; i++) sb.Append(" WHEN ").Append(E(cs.When[i])).Append(" THEN ").Append(E(cs.Then[i]));
                     return sb.Append(" ELSE ").Append(E(cs.Else)).Append(" END").ToString();
-                case DbExpressionKind.Cast:
-                    return "CAST(" + E(((DbCastExpression)e).Argument) + " AS " + StoreType(e.ResultType) + ")";
-                case DbExpressionKind.Like:
-                    var lk = (DbLikeExpression)e;
-                    return "(" + E(lk.Argument) + " LIKE " + E(lk.Pattern) + (lk.Escape is DbNullExpression ? "" : " ESCAPE " + E(lk.Escape)) + ")";
-                case DbExpressionKind.In:
-                    var ie = (DbInExpression)e;
-                    return "(" + E(ie.Item) + " IN (" + string.Join(", ", ie.List.Select(E)) + "))";
-                case DbExpressionKind.Any:
-                case DbExpressionKind.All:
-                    var qe = (DbQuantifierExpression)e;
-                    var all = e.ExpressionKind == DbExpressionKind.All;
-                    return "(" + (all ? "NOT " : "") + "EXISTS (SELECT 1 FROM " + From(qe.Input) + " WHERE " + (all ? "NOT COALESCE(" + E(qe.Predicate) + ", FALSE)" : E(qe.Predicate)) + "))";
                 case DbExpressionKind.Function:
                     return Function((DbFunctionExpression)e);
             }
             throw new NotSupportedException("Npgsql stand-in provider: " + e.ExpressionKind);
         }
 
-        string Aggregate(DbFunctionAggregate a)
-        {
-            var name = a.Function.Name;
-            var arg = a.Arguments.Count == 0 || (a.Arguments[0] is DbConstantExpression && !a.Distinct) ? "*" : (a.Distinct ? "DISTINCT " : "") + E(a.Arguments[0]);
-            var fn = name == "BigCount" ? "count" : name == "StDev" ? "stddev_samp" : name == "StDevP" ? "stddev_pop" : name == "Var" ? "var_samp" : name == "VarP" ? "var_pop" : name.ToLowerInvariant();
-            if (arg == "*" && fn != "count") arg = E(a.Arguments[0]);
-            return "CAST(" + fn + "(" + arg + ") AS " + StoreType(a.ResultType) + ")";
-        }
-
         string Function(DbFunctionExpression f)
         {
-            var a = f.Arguments.Select(E).ToArray();
-            var name = f.Function.Name;
-            if (f.Function.NamespaceName != "Edm") return Q(name) + "(" + string.Join(", ", a) + ")";
-            switch (name)
-            {
-                case "ToLower": return "lower(" + a[0] + ")";
-                case "ToUpper": return "upper(" + a[0] + ")";
-                case "Trim": return "btrim(" + a[0] + ")";
-                case "LTrim": return "ltrim(" + a[0] + ")";
-                case "RTrim": return "rtrim(" + a[0] + ")";
-                case "Length": return "char_length(" + a[0] + ")";
-                case "Concat": return "(" + a[0] + " || " + a[1] + ")";
-                case "Substring": return "substr(" + a[0] + ", " + a[1] + ", " + a[2] + ")";
-                case "Left": case "Right": case "Replace": case "Reverse": case "Abs": case "Floor": case "Round": case "Power":
-                    return name.ToLowerInvariant() + "(" + string.Join(", ", a) + ")";
-                case "Ceiling": return "ceil(" + a[0] + ")";
-                case "Truncate": return "trunc(" + string.Join(", ", a) + ")";
-                case "IndexOf": return "strpos(" + a[1] + ", " + a[0] + ")";
-                case "Contains": return "(strpos(" + a[0] + ", " + a[1] + ") > 0)";
-                case "StartsWith": return "(left(" + a[0] + ", char_length(" + a[1] + ")) = " + a[1] + ")";
-                case "EndsWith": return "(right(" + a[0] + ", char_length(" + a[1] + ")) = " + a[1] + ")";
-                case "Year": case "Month": case "Day": case "Hour": case "Minute":
-                    return "CAST(EXTRACT(" + name.ToUpperInvariant() + " FROM " + a[0] + ") AS int4)";
-                case "Second": return "CAST(floor(EXTRACT(SECOND FROM " + a[0] + ")) AS int4)";
-                case "CurrentDateTime": return "LOCALTIMESTAMP";
-                case "CurrentUtcDateTime": return "(now() AT TIME ZONE 'UTC')";
-                case "AddDays": case "AddHours": case "AddMinutes": case "AddSeconds":
-                    return "(" + a[0] + " + " + a[1] + " * INTERVAL '1 " + name.Substring(3, name.Length - 4) + "')";
-            }
-            throw new NotSupportedException("Npgsql stand-in provider: Edm." + name);
+            if (f.Function.Name == "ToLower") return "lower(" + E(f.Arguments[0]) + ")";
+            throw new NotSupportedException("Npgsql stand-in provider: " + f.Function.Name);
         }
     }
 }
