@@ -114,13 +114,21 @@ namespace VELNONOR.Tests
             Assert.Equal("/Noticia?tipoNoticia=S", r.RequestMessage.RequestUri.PathAndQuery);
             Assert.Equal(id, await Publicar(admin, titulo + " sin adjuntos", id: id));
             Assert.Equal(id, await Publicar(admin, titulo + " editada", id: id, archivos: new() { ["File2"] = ("b.txt", new byte[] { 2 }) }));
+            // a neighbour's post of the admin's news changes nothing, and he cannot publish security news
+            await vecino.PostArchivos("/Noticia/Create", new() { ["ID"] = id, ["Seguridad"] = "N", ["Titulo"] = titulo + " ajena", ["Cuerpo"] = "Ajena" }, new());
+            string seguridad = Sitio.Unico("Seguridad de vecino ");
+            await vecino.PostArchivos("/Noticia/Create", new() { ["ID"] = "0", ["Seguridad"] = "S", ["Titulo"] = seguridad, ["Cuerpo"] = "Ajena" }, new());
+            Assert.DoesNotContain(seguridad, await admin.Texto("/Noticia?tipoNoticia=S"));
             string detalle = await admin.Texto("/Noticia/Details/" + id);
             Assert.Contains("Cuerpo " + titulo + " editada", detalle);
+            Assert.Equal("Solo el autor de la noticia puede eliminar sus archivos adjuntos.",
+                (await vecino.Json("/Noticia/EliminaArchivoAdjunto/" + Adjunto(detalle, "a.txt"))).GetProperty("mensaje").GetString());
             var borrado = await admin.Json("/Noticia/EliminaArchivoAdjunto/" + Adjunto(detalle, "a.txt"));
             Assert.Equal("Archivo adjunto eliminado con éxito.", borrado.GetProperty("mensaje").GetString());
             detalle = await admin.Texto("/Noticia/Details/" + id);
             Assert.DoesNotContain("a.txt", detalle);
             Assert.Contains("b.txt", detalle);
+            Assert.Equal("Solo el autor de la noticia o el administrador pueden eliminarla.", (await vecino.Json("/Noticia/Elimina/" + id)).GetProperty("mensaje").GetString());
             Assert.Contains(titulo + " editada", await vecino.Texto("/Noticia"));
             Assert.Equal("Noticia eliminada con éxito.", (await admin.Json("/Noticia/Elimina/" + id)).GetProperty("mensaje").GetString());
             Assert.DoesNotContain(titulo, await vecino.Texto("/Noticia"));
@@ -133,13 +141,16 @@ namespace VELNONOR.Tests
             string vec = await NuevoUsuario(admin, "chkNotificaVec"), seg = await NuevoUsuario(admin, "chkNotificaSeg");
             var recibidos = new List<string>();
             using var smtp = await Smtp(recibidos);
-            await Publicar(admin, Sitio.Unico("Aviso vecinos "));
-            lock (recibidos) { Assert.Contains(vec, recibidos); Assert.DoesNotContain(seg, recibidos); recibidos.Clear(); }
+            string titulo = Sitio.Unico("Aviso vecinos & <5 casas ");
+            await Publicar(admin, titulo);
+            lock (recibidos) { Assert.Contains(vec, recibidos); Assert.DoesNotContain(seg, recibidos); }
+            // the title goes into the mail's HTML as text
+            lock (recibidos) { Assert.Contains(recibidos, r => r.Contains("\"" + titulo.Replace("&", "&amp;").Replace("<", "&lt;") + "\"")); recibidos.Clear(); }
             await Publicar(admin, Sitio.Unico("Aviso seguridad "), "S");
             lock (recibidos) { Assert.Contains(seg, recibidos); Assert.DoesNotContain(vec, recibidos); }
         }
 
-        // A tiny SMTP receiver on port 25 (IPv4 and IPv6) collecting the RCPT TO addresses.
+        // A tiny SMTP receiver on port 25 (IPv4 and IPv6) collecting the RCPT TO addresses and the (base64) bodies, decoded.
         static async Task<Socket> Smtp(List<string> recibidos)
         {
             var s = new Socket(AddressFamily.InterNetworkV6, SocketType.Stream, ProtocolType.Tcp) { DualMode = true };
@@ -168,7 +179,10 @@ namespace VELNONOR.Tests
                             if (l.StartsWith("DATA"))
                             {
                                 await escritor.WriteLineAsync("354 fin con .");
-                                while ((linea = await lector.ReadLineAsync()) != null && linea != ".") { }
+                                var mensaje = new StringBuilder();
+                                while ((linea = await lector.ReadLineAsync()) != null && linea != ".") mensaje.Append(linea).Append('\n');
+                                string texto = mensaje.ToString();
+                                lock (recibidos) recibidos.Add(Encoding.UTF8.GetString(Convert.FromBase64String(texto.Substring(texto.IndexOf("\n\n") + 2).Replace("\n", ""))));
                             }
                             if (l.StartsWith("QUIT")) { await escritor.WriteLineAsync("221 adios"); break; }
                             await escritor.WriteLineAsync("250 ok");

@@ -50,9 +50,10 @@ namespace VELNONOR.Tests
         public async Task SeccionYCategoriaSeVenEnLaBarraYElEnlaceAbreSusElementos()
         {
             var admin = await Sitio.ComoAdmin();
-            string seccion = Sitio.Unico("Sección "), categoria = Sitio.Unico("Categoría ");
+            string seccion = Sitio.Unico("Sección <5 "), categoria = Sitio.Unico("Categoría ");
             var (_, idC) = await CreaCategoria(admin, seccion, categoria);
             await GuardaElemento(admin, idC, "Gasfíter Soto");
+            Assert.Contains("&lt;5 " + seccion.Substring(seccion.Length - 8) + "</li>", await admin.Http.GetStringAsync("/"));
 
             string inicio = await admin.Texto("/");
             Assert.Contains($"<li class='nav-header'>{seccion}</li>", inicio);
@@ -69,8 +70,8 @@ namespace VELNONOR.Tests
         public async Task UnVecinoQueNoEsAdminEsEnviadoAlLogin()
         {
             var admin = await Sitio.ComoAdmin();
-            string seccion = Sitio.Unico("Sección ");
-            var (idS, _) = await CreaCategoria(admin, seccion, Sitio.Unico("Categoría "));
+            string seccion = Sitio.Unico("Sección "), categoria = Sitio.Unico("Categoría ");
+            var (idS, idC) = await CreaCategoria(admin, seccion, categoria);
             string correo = Sitio.Unico("vecino") + "@portalvecino.example";
             await admin.CreaUsuario(correo, "Clave.2026");
             var vecino = new Sitio();
@@ -88,6 +89,17 @@ namespace VELNONOR.Tests
                 Assert.DoesNotContain(seccion, cuerpo);
                 Assert.DoesNotContain("portalvecino", cuerpo);
             }
+
+            // An Admin cookie set by hand to the admin's marker gives no rights either, and the admin's posts change nothing.
+            vecino.Cookies.Add(new System.Uri(Sitio.Url), new Cookie("Admin", "S"));
+            var campos = new Dictionary<string, string> { ["nombreSeccion"] = seccion, ["idCategoria"] = "0", ["nombreCategoria"] = categoria };
+            foreach (string ruta in new[] { "/Seccion", "/Seccion/Create/0", $"/Seccion/CreateCategoria/{idS}", $"/Seccion/EliminaCategoria/{idC}", $"/Seccion/Elimina/{idS}" })
+            {
+                var r = ruta == "/Seccion" ? await http.GetAsync(ruta) : await http.PostAsync(ruta, new FormUrlEncodedContent(campos));
+                Assert.Equal("/Login", r.Headers.Location?.OriginalString);
+            }
+            Assert.Single(Regex.Matches(await admin.Texto("/Seccion"), Regex.Escape(seccion) + "</a>"));
+            Assert.Single(Regex.Matches(await admin.Texto($"/Seccion/Details/{idS}"), Regex.Escape(categoria) + "</a>"));
         }
 
         [Fact]

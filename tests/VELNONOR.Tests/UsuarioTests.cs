@@ -52,7 +52,7 @@ namespace VELNONOR.Tests
             {
                 string html = await Sitio.Leer(await admin.PostArchivos("/Usuario/Importar", new(), new() { ["Archivo"] = ("u.csv", Encoding.UTF8.GetBytes(csv)) }));
                 Assert.Contains(": No se pueden ingresar más usuarios, el máximo de usuarios permitidos para el barrio superada.", html);
-                Assert.Contains("No se pueden ingresar más usuarios. Se ha superado el máximo de usuarios permitido para el barrio. Máximo permitido: 50 , usuarios actuales: 51",
+                Assert.Contains("No se pueden ingresar más usuarios. Se ha superado el máximo de usuarios permitido para el barrio. Máximo permitido: 50 , usuarios actuales: 50",
                     (await admin.CreaUsuario(Sitio.Unico("tarde") + "@x.example", "Cl")).html);
                 string pagina2 = await admin.Texto("/Usuario?page=2");
                 Assert.Contains("href=\"/Usuario?page=1\">Anterior<", pagina2);
@@ -95,6 +95,19 @@ namespace VELNONOR.Tests
                 Assert.Equal("/Login", respuesta.RequestMessage.RequestUri.AbsolutePath);
                 Assert.DoesNotContain(Sitio.Admin, await Sitio.Leer(respuesta));
             }
+
+            // The neighbour's posts on another user's data, and his import, end at the login and change nothing.
+            string otroCorreo = Sitio.Unico("otro") + "@x.example", importado = Sitio.Unico("imp") + "@x.example";
+            var (_, otro) = await admin.CreaUsuario(otroCorreo, "Clave.2");
+            var datosOtro = Campos(await admin.Texto("/Usuario/Create/" + otro));
+            datosOtro["Nombre"] = "Cambiado por el vecino";
+            foreach (var respuesta in new[] { await vecino.Post("/Usuario/Edit", datosOtro), await vecino.Post("/Usuario/Create", datosOtro),
+                await vecino.Post("/Usuario/CreatePassword/" + otro, new() { ["password"] = "Otra.3" }), await vecino.Post("/Usuario/Elimina/" + otro, new()),
+                await vecino.PostArchivos("/Usuario/Importar", new(), new() { ["Archivo"] = ("u.csv", Encoding.UTF8.GetBytes($"r1,Importado,Dir,1,22,99,{importado},Cl.1")) }) })
+                Assert.Equal("/Login", respuesta.RequestMessage.RequestUri.AbsolutePath);
+            Assert.True(await Ingresa(otroCorreo, "Clave.2"));
+            Assert.False(await Ingresa(importado, "Cl.1"));
+            Assert.Contains($"value=\"Vecino {otroCorreo}\"", await admin.Texto("/Usuario/Create/" + otro));
         }
 
         [Fact]
@@ -114,7 +127,7 @@ namespace VELNONOR.Tests
         {
             var admin = await Sitio.ComoAdmin();
             string bueno = Sitio.Unico("imp") + "@x.example";
-            string csv = $"r1,Importado,Dir,1,22,99,{bueno},Cl.1\nr2,Corto,Dir,2\nr3,,Dir,3,22,99,{Sitio.Unico("v")}@x.example,Cl\n" +
+            string csv = $"r1,Importado,Dir,1,22,99,{bueno},Cl.1\r\nr2,Corto,Dir,2\nr3,,Dir,3,22,99,{Sitio.Unico("v")}@x.example,Cl\n" +
                          $"r4,Repetido,Dir,4,22,99,{Sitio.Admin},Cl\nr5,Malo,Dir,5,22,99,no-es-correo,Cl\n";
             string html = await Sitio.Leer(await admin.PostArchivos("/Usuario/Importar", new(), new() { ["Archivo"] = ("u.csv", Encoding.UTF8.GetBytes(csv)) }));
             Assert.Contains("Se han importado al sistema 1 usuarios exitósamente.", html);

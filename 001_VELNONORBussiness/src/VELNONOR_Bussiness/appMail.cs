@@ -33,26 +33,27 @@ namespace VELNONOR.Bussiness
 
             try
             {
-                MailMessage mmsg = new MailMessage();
-
-                foreach (string s in destinatario)
+                using (MailMessage mmsg = new MailMessage())
+                using (SmtpClient cliente = new SmtpClient())
                 {
-                    mmsg.To.Add(s);
-                }
-                mmsg.Subject = asunto;
-                mmsg.SubjectEncoding = System.Text.Encoding.UTF8;
-                mmsg.Body = cuerpo;
-                mmsg.BodyEncoding = System.Text.Encoding.UTF8;
-                mmsg.IsBodyHtml = true;
-                mmsg.From = new MailAddress("mensajes@barrio-web.example", "portalvecino");
-                SmtpClient cliente = new SmtpClient();
-                cliente.Host = "localhost";
-                try
-                {
-                    cliente.Send(mmsg);
-                }
-                catch (SmtpException)
-                {
+                    foreach (string s in destinatario)
+                    {
+                        mmsg.To.Add(s);
+                    }
+                    mmsg.Subject = asunto;
+                    mmsg.SubjectEncoding = System.Text.Encoding.UTF8;
+                    mmsg.Body = cuerpo;
+                    mmsg.BodyEncoding = System.Text.Encoding.UTF8;
+                    mmsg.IsBodyHtml = true;
+                    mmsg.From = new MailAddress("mensajes@barrio-web.example", "portalvecino");
+                    cliente.Host = "localhost";
+                    try
+                    {
+                        cliente.Send(mmsg);
+                    }
+                    catch (SmtpException)
+                    {
+                    }
                 }
             }
             catch (Exception)

@@ -53,7 +53,7 @@ namespace VELNONOR.Bussiness
 
         public Noticia_Archivo GetNoticiaArchivoById(Sesion sesion, decimal id)
         {
-            return db.Noticia_Archivo.Where(p => p.ID == id).FirstOrDefault();
+            return db.Noticia_Archivo.Where(p => p.ID == id && p.Noticia.ID_Barrio == sesion.idBarrio).FirstOrDefault();
         }
 
         public long GetVotosNoticia(Sesion sesion, decimal id, bool votoPositivo)

@@ -18,7 +18,7 @@ namespace VELNONOR.Presentacion
             {
                 if (clave != null && clave.StartsWith("_"))
                 {
-                    valores.Add(clave.Substring(1), Seguridad.DecryptString(queryString[clave]));
+                    valores.Add(clave.Substring(1), Seguridad.DecryptString(queryString[clave], clave.Substring(1)));
                 }
             }
             return new NameValueCollectionValueProvider(valores, CultureInfo.InvariantCulture);

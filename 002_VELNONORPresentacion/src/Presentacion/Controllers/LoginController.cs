@@ -31,11 +31,11 @@ namespace VELNONOR.Presentacion.Controllers
                 //Carga la contraseña del formulario y la compara con la almacenada en el campo de la base de datos
                 if (usuario.Password != null && Crypto.VerifyHashedPassword(datosUsuario.Password, usuario.Password) && datosUsuario.Inactivo != "S")
                 {
-                    HttpContext.Response.Cookies.Add(new HttpCookie("idUsuario", Seguridad.EncryptString(Convert.ToString(datosUsuario.ID))));
-                    HttpContext.Response.Cookies.Add(new HttpCookie("idBarrio", Seguridad.EncryptString(Convert.ToString(datosUsuario.ID_Barrio))));
-                    HttpContext.Response.Cookies.Add(new HttpCookie("nombreBarrio", Seguridad.EncryptString(datosUsuario.Barrio.Nombre)));
-                    HttpContext.Response.Cookies.Add(new HttpCookie("nombreUsuario", Seguridad.EncryptString(datosUsuario.Nombre)));
-                    HttpContext.Response.Cookies.Add(new HttpCookie("Admin", datosUsuario.Admin));
+                    HttpContext.Response.Cookies.Add(new HttpCookie("idUsuario", Seguridad.EncryptString(Convert.ToString(datosUsuario.ID), "idUsuario")));
+                    HttpContext.Response.Cookies.Add(new HttpCookie("idBarrio", Seguridad.EncryptString(Convert.ToString(datosUsuario.ID_Barrio), "idBarrio")));
+                    HttpContext.Response.Cookies.Add(new HttpCookie("nombreBarrio", Seguridad.EncryptString(datosUsuario.Barrio.Nombre, "nombreBarrio")));
+                    HttpContext.Response.Cookies.Add(new HttpCookie("nombreUsuario", Seguridad.EncryptString(datosUsuario.Nombre, "nombreUsuario")));
+                    HttpContext.Response.Cookies.Add(new HttpCookie("Admin", Seguridad.EncryptString(datosUsuario.Admin, "Admin")));
                     
                     return RedirectToAction("Index", "Home");
                 }

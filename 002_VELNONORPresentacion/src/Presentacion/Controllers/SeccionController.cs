@@ -36,6 +36,7 @@ namespace VELNONOR.Presentacion.Controllers
         [HttpPost]
         public ActionResult CreateCategoria(int id, int idCategoria, string nombreCategoria)
         {
+            if (!sesion.esAdmin) return Redirect("/Login");
             appSeccion appSec = new appSeccion();
             Seccion_Categoria pSeccion_Categoria = new Seccion_Categoria();
             
@@ -64,6 +65,7 @@ namespace VELNONOR.Presentacion.Controllers
         [HttpPost]
         public ActionResult Create(int id, string nombreSeccion)
         {
+            if (!sesion.esAdmin) return Redirect("/Login");
             appSeccion appSec = new appSeccion();
             Seccion pSeccion = new Seccion();
 
@@ -120,6 +122,7 @@ namespace VELNONOR.Presentacion.Controllers
         [HttpPost]
         public ActionResult Elimina(int id)
         {
+            if (!sesion.esAdmin) return Redirect("/Login");
             string lblMsj = "";
             string lblRettorno = "";
             appSeccion appSec = new appSeccion();
@@ -127,7 +130,7 @@ namespace VELNONOR.Presentacion.Controllers
 
             pSeccion = appSec.getSeccionById(id);
 
-            if (pSeccion != null)
+            if (pSeccion != null && pSeccion.ID_Barrio == sesion.idBarrio)
             {
                 if (appSec.getListCategoria(sesion.idBarrio, id).Count() > 0)
                 {
@@ -158,12 +161,13 @@ namespace VELNONOR.Presentacion.Controllers
         [HttpPost]
         public ActionResult EliminaCategoria(int id)
         {
+            if (!sesion.esAdmin) return Redirect("/Login");
             string lblMsj = "";
             appSeccion appSec = new appSeccion();
             Seccion_Categoria pSeccion_Categoria = new Seccion_Categoria();
 
             pSeccion_Categoria = appSec.getSeccionCategoriaById(id);
-            if (pSeccion_Categoria != null)
+            if (pSeccion_Categoria != null && pSeccion_Categoria.Seccion.ID_Barrio == sesion.idBarrio)
             {
                 if (appSec.getListElemento(sesion.idBarrio, id).Count() > 0)
                 {
@@ -321,6 +325,7 @@ namespace VELNONOR.Presentacion.Controllers
             Seccion_Categoria pSeccion_Categoria = new Seccion_Categoria();
             
             pElemento = appSec.getElementoById(sesion.idBarrio, id);
+            if (pElemento == null) return HttpNotFound();
             pSeccion_Categoria = appSec.getSeccionCategoriaById(pElemento.ID_SeccionCategoria);
 
             ViewBag.idBarrio = sesion.idBarrio;

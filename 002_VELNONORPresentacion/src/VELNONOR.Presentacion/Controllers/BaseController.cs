@@ -15,16 +15,16 @@ namespace VELNONOR.Presentacion.Controllers
         protected override void Initialize(RequestContext rc)
         {
             sesion = new Sesion();
-            if (!rc.HttpContext.Request.Cookies.AllKeys.Contains("idUsuario"))
+            if (!rc.HttpContext.Request.Cookies.AllKeys.Contains("idUsuario") || Seguridad.DecryptString(rc.HttpContext.Request.Cookies["idUsuario"].Value, "idUsuario") == null)
             {
                 rc.HttpContext.Response.Redirect("/Login");
             }
             else { 
-                sesion.idUsuario = Convert.ToInt32(Seguridad.DecryptString(rc.HttpContext.Request.Cookies["idUsuario"].Value));
-                sesion.idBarrio = Convert.ToInt64(Seguridad.DecryptString(rc.HttpContext.Request.Cookies["idBarrio"].Value));
-                sesion.nombreBarrio = Seguridad.DecryptString(rc.HttpContext.Request.Cookies["nombreBarrio"].Value);
-                sesion.nombreUsuario = Seguridad.DecryptString(rc.HttpContext.Request.Cookies["nombreUsuario"].Value);
-                sesion.esAdmin = (rc.HttpContext.Request.Cookies["Admin"].Value =="S" ? true : false);
+                sesion.idUsuario = Convert.ToInt32(Seguridad.DecryptString(rc.HttpContext.Request.Cookies["idUsuario"].Value, "idUsuario"));
+                sesion.idBarrio = Convert.ToInt64(Seguridad.DecryptString(rc.HttpContext.Request.Cookies["idBarrio"].Value, "idBarrio"));
+                sesion.nombreBarrio = Seguridad.DecryptString(rc.HttpContext.Request.Cookies["nombreBarrio"].Value, "nombreBarrio");
+                sesion.nombreUsuario = Seguridad.DecryptString(rc.HttpContext.Request.Cookies["nombreUsuario"].Value, "nombreUsuario");
+                sesion.esAdmin = (Seguridad.DecryptString(rc.HttpContext.Request.Cookies["Admin"].Value, "Admin") =="S" ? true : false);
             }
             base.Initialize(rc);
         }

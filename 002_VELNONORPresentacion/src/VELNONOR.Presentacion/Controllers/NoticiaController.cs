@@ -320,6 +320,11 @@ namespace VELNONOR.Presentacion.Controllers
                     no = new Noticia();
                     nuevo = true;
                 }
+                if ((!nuevo && no.ID_Usuario != sesion.idUsuario) || (nuevo && !sesion.esAdmin && noticia.Seguridad == "S"))
+                {
+                    //solo el autor edita su noticia, y solo el administrador publica noticias de seguridad
+                    return RedirectToAction("Index", new { tipoNoticia = noticia.Seguridad });
+                }
                 long tamañoArchivos = 0;
                         for (int i = 1; i <= 5; i++)
                         {
@@ -365,8 +370,8 @@ namespace VELNONOR.Presentacion.Controllers
                                 {
                                     if ((u.Notifica_Noticia_Seguridad == "S" && noticia.Seguridad == "S") || (u.Notifica_Noticia_Vecino == "S" && noticia.Seguridad != "S"))
                                     {
-                                        string pregunta = "Estimado " + u.Nombre + ",<br><br>";
-                                        pregunta += no.Usuario.Nombre + " ha ingresado la siguiente noticia al portal:<br><br>\"" + no.Titulo + "\"<br><br> Accede al portal de <a href='http://www.comunidad-online.example'>portalvecino, tu comunidad online</a> para informarte.";
+                                        string pregunta = "Estimado " + HttpUtility.HtmlEncode(u.Nombre) + ",<br><br>";
+                                        pregunta += HttpUtility.HtmlEncode(no.Usuario.Nombre) + " ha ingresado la siguiente noticia al portal:<br><br>\"" + HttpUtility.HtmlEncode(no.Titulo) + "\"<br><br> Accede al portal de <a href='http://www.comunidad-online.example'>portalvecino, tu comunidad online</a> para informarte.";
                                         pregunta += "<br><br><br>";
                                         pregunta += "Equipo de portalvecino" + "<br>";
                                         pregunta += "Tu comunidad online" + "<br><br><br>";
@@ -398,15 +403,20 @@ namespace VELNONOR.Presentacion.Controllers
             Noticia_Archivo na = new Noticia_Archivo();
             appNoticia an = new appNoticia();
             na = an.GetNoticiaArchivoById(sesion, id);
+            string mensaje = "Archivo adjunto eliminado con éxito.";
 
-            if (na != null)
+            if (na != null && na.Noticia.ID_Usuario == sesion.idUsuario)
             {
                 an.DeleteNoticiaArchivo(na);
+            }
+            else if (na != null)
+            {
+                mensaje = "Solo el autor de la noticia puede eliminar sus archivos adjuntos.";
             }
 
             RetornoAjax result = new RetornoAjax()
             {
-                mensaje = "Archivo adjunto eliminado con éxito.",
+                mensaje = mensaje,
                 valor = id.ToString()
             };
 
@@ -418,8 +428,13 @@ namespace VELNONOR.Presentacion.Controllers
         {
             appNoticia an = new appNoticia();
             string mensaje = "";
+            Noticia noticia = an.GetNoticiaById(sesion, id);
 
-            if (an.DesactivaNoticiaById(sesion, id))
+            if (noticia != null && noticia.ID_Usuario != sesion.idUsuario && !sesion.esAdmin)
+            {
+                mensaje = "Solo el autor de la noticia o el administrador pueden eliminarla.";
+            }
+            else if (an.DesactivaNoticiaById(sesion, id))
             {
                 mensaje = "Noticia eliminada con éxito.";
             }

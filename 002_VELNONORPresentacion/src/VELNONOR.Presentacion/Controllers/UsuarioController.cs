@@ -75,6 +75,8 @@ namespace VELNONOR.Presentacion.Controllers
         [HttpPost]
         public ActionResult Create(Usuario usuario)
         {
+            if ((usuario.ID != sesion.idUsuario) && (sesion.esAdmin == false)) return Redirect("/Login");
+            usuario.ID_Barrio = sesion.idBarrio;
             try
             {
 
@@ -114,7 +116,7 @@ namespace VELNONOR.Presentacion.Controllers
                     decimal? maximo;
                     actual = objApp.GetCantUsuariosBarrio(sesion);
                     maximo = objApp.getBarrio(sesion).UsuariosPermitidos;
-                    if((actual <= maximo) && (maximo != null) )
+                    if(((actual < maximo) && (maximo != null)) || Request.Form.GetValues("existeUsuario").GetValue(0).ToString() == "S")
                     {
                         continua = true;
                     } else
@@ -188,6 +190,7 @@ namespace VELNONOR.Presentacion.Controllers
         [HttpPost]
         public ActionResult CreatePassword(decimal id, string password)
         {
+            if ((id != sesion.idUsuario) && (sesion.esAdmin == false)) return Redirect("/Login");
 
 
             appUsuario objApp = new appUsuario();
@@ -241,6 +244,7 @@ namespace VELNONOR.Presentacion.Controllers
         [HttpPost]
         public ActionResult Importar(FormCollection form)
         {
+            if (sesion.esAdmin == false) return Redirect("/Login");
 
             appUsuario objApp = new appUsuario();
             Usuario objUsuario = new Usuario();
@@ -258,12 +262,12 @@ namespace VELNONOR.Presentacion.Controllers
                 int bytesRead = archivo.InputStream.Read(file, 0, archivo.ContentLength);
                 string s = System.Text.Encoding.UTF8.GetString(file);
 
-                List<string> lines = s.Split(new[] { "\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                List<string> lines = s.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
                 foreach (string line in lines)
                 {
 
-                    if (objApp.GetCantUsuariosBarrio(sesion) > objApp.getBarrio(sesion).UsuariosPermitidos)
+                    if (objApp.GetCantUsuariosBarrio(sesion) >= objApp.getBarrio(sesion).UsuariosPermitidos)
                     {
                         contErroneas = contErroneas + 1;
                         errores.Add("Línea " + correcto + ": No se pueden ingresar más usuarios, el máximo de usuarios permitidos para el barrio superada.");
@@ -423,6 +427,7 @@ namespace VELNONOR.Presentacion.Controllers
         [HttpPost]
         public ActionResult Elimina(int id)
         {
+            if (sesion.esAdmin == false) return Redirect("/Login");
 
             string msje = "";
             appUsuario objApp = new appUsuario();
@@ -502,6 +507,8 @@ namespace VELNONOR.Presentacion.Controllers
         [HttpPost]
         public ActionResult Edit(Usuario usuario)
         {
+            if ((usuario.ID != sesion.idUsuario) && (sesion.esAdmin == false)) return Redirect("/Login");
+            usuario.ID_Barrio = sesion.idBarrio;
 
             try
             {

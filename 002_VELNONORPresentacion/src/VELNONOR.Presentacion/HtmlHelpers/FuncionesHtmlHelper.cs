@@ -36,12 +36,12 @@ public static class FuncionesHtmlHelper
             sRet += "<div class='well sidebar-nav'>";
             sRet += "<ul class='nav nav-list'>";
 
-            sRet += "<li class='nav-header'>" + seccion.Nombre + "</li>";
+            sRet += "<li class='nav-header'>" + HttpUtility.HtmlEncode(seccion.Nombre) + "</li>";
 
             lSeccionCategoria = appSeccion.getListCategoria(idBarrio, seccion.ID).ToList();
             foreach (Seccion_Categoria seccionCategoria in lSeccionCategoria)
             {
-                sRet += "<li><a href='/Seccion/ElementoIndex?_IDCategoria=" + Seguridad.EncryptString(seccionCategoria.ID) + "'>" + seccionCategoria.Nombre + "&nbsp;<span class='badge'>" + seccionCategoria.Elemento.Count() + "</span></a></li>";
+                sRet += "<li><a href='/Seccion/ElementoIndex?_IDCategoria=" + Seguridad.EncryptString(seccionCategoria.ID, "IDCategoria") + "'>" + HttpUtility.HtmlEncode(seccionCategoria.Nombre) + "&nbsp;<span class='badge'>" + seccionCategoria.Elemento.Count() + "</span></a></li>";
             }
 
             sRet += "</ul>";
