@@ -15,12 +15,13 @@ namespace VELNONOR.Presentacion.Controllers
         protected override void Initialize(RequestContext rc)
         {
             sesion = new Sesion();
-            if (!rc.HttpContext.Request.Cookies.AllKeys.Contains("idUsuario") || Seguridad.DecryptString(rc.HttpContext.Request.Cookies["idUsuario"].Value, "idUsuario") == null)
+            string idUsuario = rc.HttpContext.Request.Cookies.AllKeys.Contains("idUsuario") ? Seguridad.DecryptString(rc.HttpContext.Request.Cookies["idUsuario"].Value, "idUsuario") : null;
+            if (idUsuario == null)
             {
                 rc.HttpContext.Response.Redirect("/Login");
             }
             else { 
-                sesion.idUsuario = Convert.ToInt32(Seguridad.DecryptString(rc.HttpContext.Request.Cookies["idUsuario"].Value, "idUsuario"));
+                sesion.idUsuario = Convert.ToInt32(idUsuario);
                 sesion.idBarrio = Convert.ToInt64(Seguridad.DecryptString(rc.HttpContext.Request.Cookies["idBarrio"].Value, "idBarrio"));
                 sesion.nombreBarrio = Seguridad.DecryptString(rc.HttpContext.Request.Cookies["nombreBarrio"].Value, "nombreBarrio");
                 sesion.nombreUsuario = Seguridad.DecryptString(rc.HttpContext.Request.Cookies["nombreUsuario"].Value, "nombreUsuario");
