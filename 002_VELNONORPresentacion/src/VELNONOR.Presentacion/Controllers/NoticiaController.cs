@@ -370,17 +370,17 @@ namespace VELNONOR.Presentacion.Controllers
                                 {
                                     if ((u.Notifica_Noticia_Seguridad == "S" && noticia.Seguridad == "S") || (u.Notifica_Noticia_Vecino == "S" && noticia.Seguridad != "S"))
                                     {
-                                        string pregunta = "Estimado " + HttpUtility.HtmlEncode(u.Nombre) + ",<br><br>";
-                                        pregunta += HttpUtility.HtmlEncode(no.Usuario.Nombre) + " ha ingresado la siguiente noticia al portal:<br><br>\"" + HttpUtility.HtmlEncode(no.Titulo) + "\"<br><br> Accede al portal de <a href='http://www.comunidad-online.example'>portalvecino, tu comunidad online</a> para informarte.";
-                                        pregunta += "<br><br><br>";
-                                        pregunta += "Equipo de portalvecino" + "<br>";
-                                        pregunta += "Tu comunidad online" + "<br><br><br>";
+                                        string cuerpo = "Estimado " + HttpUtility.HtmlEncode(u.Nombre) + ",<br><br>";
+                                        cuerpo += HttpUtility.HtmlEncode(no.Usuario.Nombre) + " ha ingresado la siguiente noticia al portal:<br><br>\"" + HttpUtility.HtmlEncode(no.Titulo) + "\"<br><br> Accede al portal de <a href='http://www.comunidad-online.example'>portalvecino, tu comunidad online</a> para informarte.";
+                                        cuerpo += "<br><br><br>";
+                                        cuerpo += "Equipo de portalvecino" + "<br>";
+                                        cuerpo += "Tu comunidad online" + "<br><br><br>";
 
-                                        pregunta += "Este correo ha sido generado automáticamente.";
+                                        cuerpo += "Este correo ha sido generado automáticamente.";
 
                                         dest.Clear();
                                         dest.Add(u.Correo);
-                                        appMail mail = new appMail(dest, asunto, pregunta);
+                                        appMail mail = new appMail(dest, asunto, cuerpo);
                                         mail.send();
                                     }
                                 }

@@ -12,7 +12,6 @@ namespace VELNONOR.Presentacion.Controllers
     {
         public ActionResult Index()
         {
-            var keyaux = sesion.idUsuario;
             if (!sesion.esAdmin) HttpContext.Response.Redirect("/Login");
             appSeccion appSec = new appSeccion();
             var lst = appSec.getList(sesion.idBarrio);
@@ -21,15 +20,13 @@ namespace VELNONOR.Presentacion.Controllers
 
         public ActionResult Details(int id)
         {
-            var keyaux = sesion.idUsuario;
             if (!sesion.esAdmin) HttpContext.Response.Redirect("/Login");
             appSeccion appSec = new appSeccion();
             Seccion pSeccion = new Seccion();
 
             pSeccion = appSec.getSeccionById(id);
 
-            var lstauxCategoria = appSec.getListCategoria(sesion.idBarrio, id);
-            ViewBag.SeccionCategoria = lstauxCategoria;
+            ViewBag.SeccionCategoria = appSec.getListCategoria(sesion.idBarrio, id);
             return View(pSeccion);
         }
 
@@ -124,7 +121,7 @@ namespace VELNONOR.Presentacion.Controllers
         {
             if (!sesion.esAdmin) return Redirect("/Login");
             string lblMsj = "";
-            string lblRettorno = "";
+            string lblRetorno = "";
             appSeccion appSec = new appSeccion();
             Seccion pSeccion = new Seccion();
 
@@ -135,24 +132,24 @@ namespace VELNONOR.Presentacion.Controllers
                 if (appSec.getListCategoria(sesion.idBarrio, id).Count() > 0)
                 {
                     lblMsj = "Imposible eliminar: Existen " + appSec.getListCategoria(sesion.idBarrio, id).Count() + " categorías dentro de la sección " + pSeccion.Nombre;
-                    lblRettorno = "N";
+                    lblRetorno = "N";
                 }
                 else
                 {
                     if (appSec.delSeccion(pSeccion))
                     {
                         lblMsj = "Sección eliminada con éxito.";
-                        lblRettorno = "S";
+                        lblRetorno = "S";
                     }
                 }
             }
             else
             {
                 lblMsj = "Imposible eliminar: No existe registrada la sección.";
-                lblRettorno = "N";
+                lblRetorno = "N";
             }
             var retAjax = new RetornoAjax();
-            try { retAjax = new RetornoAjax() { mensaje = lblMsj, valor = lblRettorno }; }
+            try { retAjax = new RetornoAjax() { mensaje = lblMsj, valor = lblRetorno }; }
             catch(Exception e)
             { Console.WriteLine("{0} Exception caught.", e.Message); }
             return Json(retAjax);

@@ -42,12 +42,8 @@ namespace VELNONOR.Presentacion.Controllers
 
         public ActionResult Create(int id)
         {
-            appUsuario app;
-            app = new appUsuario();
-            Usuario usuario;
-            usuario = new Usuario();
-            int idusuario = sesion.idUsuario;
-
+            appUsuario app = new appUsuario();
+            Usuario usuario = new Usuario();
             if ((id != sesion.idUsuario) && (sesion.esAdmin == false))
             {
                 HttpContext.Response.Redirect("/Login");
@@ -112,10 +108,8 @@ namespace VELNONOR.Presentacion.Controllers
 
 
 
-                    decimal actual;
-                    decimal? maximo;
-                    actual = objApp.GetCantUsuariosBarrio(sesion);
-                    maximo = objApp.getBarrio(sesion).UsuariosPermitidos;
+                    decimal actual = objApp.GetCantUsuariosBarrio(sesion);
+                    decimal? maximo = objApp.getBarrio(sesion).UsuariosPermitidos;
                     if(((actual < maximo) && (maximo != null)) || Request.Form.GetValues("existeUsuario").GetValue(0).ToString() == "S")
                     {
                         continua = true;
@@ -229,8 +223,6 @@ namespace VELNONOR.Presentacion.Controllers
 
         public ViewResult Importar()
         {
-            int idusuario = sesion.idUsuario;
-
             if (sesion.esAdmin == false)
             {
                 HttpContext.Response.Redirect("/Login");
@@ -252,7 +244,7 @@ namespace VELNONOR.Presentacion.Controllers
             String mensaje = "";
             int contNuevas = 0;
             int contErroneas = 0;
-            int correcto = 1;
+            int numeroLinea = 1;
 
             var archivo = Request.Files["Archivo"];
 
@@ -270,14 +262,14 @@ namespace VELNONOR.Presentacion.Controllers
                     if (objApp.GetCantUsuariosBarrio(sesion) >= objApp.getBarrio(sesion).UsuariosPermitidos)
                     {
                         contErroneas = contErroneas + 1;
-                        errores.Add("Línea " + correcto + ": No se pueden ingresar más usuarios, el máximo de usuarios permitidos para el barrio superada.");
+                        errores.Add("Línea " + numeroLinea + ": No se pueden ingresar más usuarios, el máximo de usuarios permitidos para el barrio superada.");
                     } else { 
 
 
                         if (line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries).Count() != 8)
                         {
                             contErroneas = contErroneas + 1;
-                            errores.Add("Línea " + correcto + ": La cantidad de datos no es la esperada (cantidad esperada = 8, cantidad en archivo = " + line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries).Count() + ").");
+                            errores.Add("Línea " + numeroLinea + ": La cantidad de datos no es la esperada (cantidad esperada = 8, cantidad en archivo = " + line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries).Count() + ").");
 
                         }
                         else
@@ -289,25 +281,25 @@ namespace VELNONOR.Presentacion.Controllers
                             if (String.IsNullOrEmpty(datos[0]) || String.IsNullOrEmpty(datos[1]) || String.IsNullOrEmpty(datos[2]) || String.IsNullOrEmpty(datos[3]) || String.IsNullOrEmpty(datos[4]) || String.IsNullOrEmpty(datos[5]) || String.IsNullOrEmpty(datos[6]))
                             {
                                 contErroneas = contErroneas + 1;
-                                errores.Add("Línea " + correcto + ": Todos los datos son obligatorios, existen campos sin valor en archivo.");
+                                errores.Add("Línea " + numeroLinea + ": Todos los datos son obligatorios, existen campos sin valor en archivo.");
                             }
                             else
                             {
 
 
-                                objUsuario = objApp.getUsuarioByCorreo(line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[6].ToString());
+                                objUsuario = objApp.getUsuarioByCorreo(line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[6]);
                                 if (objUsuario != null)
                                 {
                                     contErroneas++;
-                                    errores.Add("Línea " + correcto + ": El correo ingresado (" + line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[6].ToString() + ") ya existe dentro del sistema.");
+                                    errores.Add("Línea " + numeroLinea + ": El correo ingresado (" + line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[6] + ") ya existe dentro del sistema.");
                                 }
                                 else
                                 {
 
-                                    if (!ValidaEmail(line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[6].ToString()))
+                                    if (!ValidaEmail(line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[6]))
                                     {
                                         contErroneas++;
-                                        errores.Add("Línea " + correcto + ": El correo ingresado (" + line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[6].ToString() + ") no tiene una estructura de correo válida.");
+                                        errores.Add("Línea " + numeroLinea + ": El correo ingresado (" + line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[6] + ") no tiene una estructura de correo válida.");
                                     }
                                     else
                                     {
@@ -315,14 +307,14 @@ namespace VELNONOR.Presentacion.Controllers
                                         objUsuario = new Usuario();
 
                                         objUsuario.ID_Barrio = sesion.idBarrio;
-                                        objUsuario.Rut = line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[0].ToString();
-                                        objUsuario.Nombre = line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[1].ToString();
-                                        objUsuario.Direccion = line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[2].ToString();
-                                        objUsuario.Numero = line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[3].ToString();
-                                        objUsuario.Telefono = line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[4].ToString();
-                                        objUsuario.Celular = line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[5].ToString();
-                                        objUsuario.Correo = line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[6].ToString();
-                                        objUsuario.Password = System.Web.Helpers.Crypto.HashPassword(line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[7].ToString());
+                                        objUsuario.Rut = line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[0];
+                                        objUsuario.Nombre = line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[1];
+                                        objUsuario.Direccion = line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[2];
+                                        objUsuario.Numero = line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[3];
+                                        objUsuario.Telefono = line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[4];
+                                        objUsuario.Celular = line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[5];
+                                        objUsuario.Correo = line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[6];
+                                        objUsuario.Password = System.Web.Helpers.Crypto.HashPassword(line.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries)[7]);
 
                                         objApp.Add(objUsuario);
 
@@ -338,7 +330,7 @@ namespace VELNONOR.Presentacion.Controllers
 
 
                     }
-                    correcto = correcto + 1;
+                    numeroLinea = numeroLinea + 1;
                
 
 
@@ -373,8 +365,7 @@ namespace VELNONOR.Presentacion.Controllers
 
         public static bool ValidaEmail(string seMailAComprobar)
         {
-            string expresion;
-            expresion = @"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*";
+            string expresion = @"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*";
             if (System.Text.RegularExpressions.Regex.IsMatch(seMailAComprobar, expresion))
             {//Usa el método Replace para determinar si los caracteres existentes coinciden con la expresión regular. 
                 if (System.Text.RegularExpressions.Regex.Replace(seMailAComprobar, expresion, String.Empty).Length == 0)
@@ -402,9 +393,6 @@ namespace VELNONOR.Presentacion.Controllers
 
             try
             {
-
-                item = new RetornoEstadisticaUsuario();
-
 
                 item.idUsuario = Convert.ToString(id);
                 item.comentarios = Convert.ToString(objApp.GetCantComentarios(this.sesion, id));
@@ -462,8 +450,6 @@ namespace VELNONOR.Presentacion.Controllers
             try
             {
 
-                item = new RetornoAjax();
-
                 item.mensaje = msje;
                 item.valor = "";
 
@@ -481,12 +467,8 @@ namespace VELNONOR.Presentacion.Controllers
 
         public ActionResult Edit(int id)
         {
-            appUsuario app;
-            app = new appUsuario();
-            Usuario usuario;
-            usuario = new Usuario();
-
-            int idusuario = sesion.idUsuario;
+            appUsuario app = new appUsuario();
+            Usuario usuario = new Usuario();
 
             if ((id != sesion.idUsuario) && (sesion.esAdmin == false))
             {
